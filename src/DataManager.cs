@@ -31,7 +31,7 @@ public class DataManager
             }
             // After the loop i equals currentLevel, so this unlocks that level's own button. For
             // example, currentLevel 4 restores levels 1 to 3, then unlocks index 3.
-            if (currentLevel < 30)
+            if (currentLevel <= 30)
             UIManager.instance.Levels[i - 1].GetComponent<LevelEditor>().levelLock.SetActive(false);
             
         }

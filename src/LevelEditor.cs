@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelEditor : MonoBehaviour
+{
+    public GameObject levelLock;
+    public GameObject[] stars;
+}
