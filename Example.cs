@@ -12,6 +12,17 @@ public class Example
             Console.WriteLine("Next level: " + DataManager.OnLevelComplete(int.Parse(parts[0]), "Level" + parts[0], int.Parse(parts[1])));
         }
         LoadMenu();
+        Console.WriteLine("Play button tween plays forward: " + ClickPlayButton().playingForward);
+    }
+
+    // The play button, clicked as the UI would.
+    public static TweenPosition ClickPlayButton()
+    {
+        TestUI testUI = new GameObject().AddComponent<TestUI>();
+        testUI.playBtn = new GameObject();
+        TweenPosition tween = testUI.playBtn.AddComponent<TweenPosition>();
+        testUI.OnButtonClick();
+        return tween;
     }
 
     // Loads the menu scene as the engine would, then prints it.

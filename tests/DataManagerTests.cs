@@ -52,4 +52,9 @@ public class DataManagerTests
         Assert.False(Button(30).levelLock.activeSelf);
     }
 
+    [Fact]
+    public void PlayButtonClickPlaysTweenForward()
+    {
+        Assert.True(Example.ClickPlayButton().playingForward);
+    }
 }
