@@ -18,8 +18,8 @@ public class DataManager
             int i;
             for (i = 1 ; i <= currentLevel - 1 ; i++)
             {
-                string str1 = PlayerPrefs.GetString("Lvl" + i);
-                ds = JsonReader.Deserialize<DataStore>(str1);
+                string json = PlayerPrefs.GetString("Lvl" + i);
+                ds = JsonReader.Deserialize<DataStore>(json);
                 UIManager.instance.Levels[i - 1].GetComponent<LevelEditor>().levelLock.SetActive(false);
                 // ds.star must not exceed the length of the stars array.
                 for (int j = 0; j < ds.star; j++)
@@ -59,8 +59,8 @@ public class DataManager
         string b = currentLevelName.Substring(5);
         currentLevelName = "Lvl"+b;
         Debug.Log("Current Level Number: " + b);
-        string str1 = PlayerPrefs.GetString(currentLevelName);
-        ds = JsonReader.Deserialize<DataStore>(str1);
+        string json = PlayerPrefs.GetString(currentLevelName);
+        ds = JsonReader.Deserialize<DataStore>(json);
         Debug.Log(ds.isLevelCompleted);
         Debug.Log(ds.isLevelLocked);
         Debug.Log(ds.levelNo);
