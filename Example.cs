@@ -15,7 +15,6 @@ public class Example
         Console.WriteLine("Play button tween plays forward: " + ClickPlayButton().playingForward);
     }
 
-    // The play button, clicked as the UI would.
     public static TweenPosition ClickPlayButton()
     {
         TestUI testUI = new GameObject().AddComponent<TestUI>();
