@@ -56,9 +56,9 @@ public class DataManager
     {
         // Keeps everything after the first five characters as the level number. Names shorter than
         // five characters throw.
-        string b = currentLevelName.Substring(5);
-        currentLevelName = "Lvl"+b;
-        Debug.Log("Current Level Number: " + b);
+        string levelNumber = currentLevelName.Substring(5);
+        currentLevelName = "Lvl"+levelNumber;
+        Debug.Log("Current Level Number: " + levelNumber);
         string json = PlayerPrefs.GetString(currentLevelName);
         ds = JsonReader.Deserialize<DataStore>(json);
         Debug.Log(ds.isLevelCompleted);
@@ -84,9 +84,9 @@ public class DataManager
         }
         else if (ds.star < starsCollected)
         {
-            ds = new DataStore(int.Parse(b), false, true, starsCollected);
+            ds = new DataStore(int.Parse(levelNumber), false, true, starsCollected);
             data = JsonWriter.Serialize(ds);
-            PlayerPrefs.SetString("Lvl" + int.Parse(b), data);
+            PlayerPrefs.SetString("Lvl" + int.Parse(levelNumber), data);
             
         }
 
